@@ -55,13 +55,11 @@ public class ViewMono : MonoBehaviour
                 {
                     Debug.LogError(" Button has key");
                 }
-                // The copy captured by the closure keeps each listener tied to its own button.
-                var btntransform = btn;
                 btn.onClick.AddListener(() =>
                 {
-                    HandButton(btntransform.gameObject);
+                    HandButton(btn.gameObject);
                 });
-                ButtonDict.Add(btn.name, btntransform);
+                ButtonDict.Add(btn.name, btn);
             }
         }
     }
@@ -70,8 +68,7 @@ public class ViewMono : MonoBehaviour
     {
         if (ButtonDict.ContainsKey(key))
         {
-            var _btn = ButtonDict[key];
-            return _btn;
+            return ButtonDict[key];
         }
         return null;
     }
@@ -128,8 +125,7 @@ public class ViewMono : MonoBehaviour
     {
         if (ButtonDict.ContainsKey(key))
         {
-            var _btn = ButtonDict[key];
-            _btn.interactable = flag;
+            ButtonDict[key].interactable = flag;
         }
     }
 
@@ -138,8 +134,7 @@ public class ViewMono : MonoBehaviour
 
         if (ButtonDict.ContainsKey(key))
         {
-            var _btn = ButtonDict[key];
-            _btn.gameObject.SetActive(flag);
+            ButtonDict[key].gameObject.SetActive(flag);
         }
     }
 
@@ -147,9 +142,7 @@ public class ViewMono : MonoBehaviour
     {
         if (ImgDict.ContainsKey(key))
         {
-            Image _rend = ImgDict[key];
-
-            _rend.gameObject.SetActive(flag);
+            ImgDict[key].gameObject.SetActive(flag);
         }
     }
 
