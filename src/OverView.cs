@@ -94,7 +94,7 @@ public class OverView : ViewMono
 
     public void Show2()
     {
-        ViewObject.gameObject.SetActive(true);
+        ViewObject.SetActive(true);
 
         ImgDict["imgBroken"].gameObject.SetActive(false);
         ImgDict["imgOver"].gameObject.SetActive(true);

@@ -24,11 +24,6 @@ public class GameObject : Object
         all.Add(this);
     }
 
-    public GameObject gameObject
-    {
-        get { return this; }
-    }
-
     public bool activeSelf
     {
         get { return active; }
