@@ -133,7 +133,7 @@ public class MapView : ViewMono
     }
 
     /// <summary>
-    /// Same as SetMapBg2Pos but for the mode buttons. For example, i = 2 reads "btnType2".
+    /// Same as SetMapBgPos but for the mode buttons. For example, i = 2 reads "btnType2".
     /// </summary>
     public void SetMapBg2Pos(int i)
     {
